@@ -34,13 +34,15 @@ public static class Driver
         ProcessStartInfo start = new ProcessStartInfo("mono", "--debug \"" + new Uri(typeof(Driver).Assembly.CodeBase).LocalPath + "\" " + test.GetType().FullName + " " + name);
         start.UseShellExecute = false;
         start.RedirectStandardOutput = true;
+        start.RedirectStandardError = true;
         start.WorkingDirectory = work;
         using (Process run = Process.Start(start))
         {
             System.Threading.Tasks.Task<string> output = run.StandardOutput.ReadToEndAsync();
+            System.Threading.Tasks.Task<string> errors = run.StandardError.ReadToEndAsync();
             if (!run.WaitForExit(120000)) run.Kill();
             run.WaitForExit();
-            Assert.True(run.ExitCode == 0, output.Result);
+            Assert.True(run.ExitCode == 0, output.Result + errors.Result);
         }
         return true;
     }
@@ -49,7 +51,6 @@ public static class Driver
     public static int Main(string[] args)
     {
         Inside = true;
-        Console.SetError(Console.Out);
         Type type = typeof(Driver).Assembly.GetType(args[0]);
         try
         {

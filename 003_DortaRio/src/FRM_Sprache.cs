@@ -408,14 +408,26 @@ namespace DortaRio
         }
         private void BTN_OK_Click(object sender, EventArgs e)
         {
+            // Das gewählte Land wird übernommen und in Land.xml gespeichert.
+            Code = Ausgewaehlt;
+            SchreibenCode();
             this.DialogResult = DialogResult.OK;
         }
         private void PIC_Hilfe_Click(object sender, EventArgs e)
         {
+            System.Threading.Thread thread = new System.Threading.Thread(ShowHilfe);
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+        }
+        private void ShowHilfe()
+        {
+            FRM_Hilfe_PDF Hilfe = new FRM_Hilfe_PDF();
+            Hilfe.ShowDialog();
         }
         private void PIC_Version_Click(object sender, EventArgs e)
         {
-
+            OBMENO_ChangeLog.FRM_ChangeLog ChangeLog = new OBMENO_ChangeLog.FRM_ChangeLog();
+            ChangeLog.ShowDialog();
         }
     }
 }

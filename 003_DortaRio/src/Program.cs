@@ -14,7 +14,8 @@ namespace DortaRio
             Application.EnableVisualStyles();
             // Must run before the first window is created, or it throws.
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new FRM_Sprache());
+            // OK, Abbruch und das Logo setzen nur DialogResult, das schließt ein mit ShowDialog gezeigtes Fenster.
+            new FRM_Sprache().ShowDialog();
         }
     }
 }

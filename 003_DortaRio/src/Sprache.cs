@@ -1,5 +1,5 @@
 using System.Drawing;
-using aldenor;
+using Language = aldenor.Language;
 
 namespace DortaRio
 {

@@ -5,6 +5,7 @@ namespace aldenor.Language
     /// </summary>
     public enum eAldenorLanguage
     {
+        inv = -2,
         DEFAULT = -1,
         DE = 0,
         EN = 1,
