@@ -51,6 +51,7 @@ public static class Driver
     public static int Main(string[] args)
     {
         Inside = true;
+        Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
         Type type = typeof(Driver).Assembly.GetType(args[0]);
         try
         {

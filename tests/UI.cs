@@ -36,7 +36,6 @@ public static class UI
     {
         Assert.True(control.Visible && control.Enabled, control.Name + " cannot be clicked");
         Raise(control, "OnClick", EventArgs.Empty);
-        Application.DoEvents();
     }
 
     public static void Mouse(Control control, string what, int x, int y, int clicks = 1)

@@ -1,3 +1,5 @@
+using DortaRio;
+
 namespace QUAVELIO
 {
 	partial class FRM_Main
@@ -47,13 +49,13 @@ namespace QUAVELIO
             this.PIC_Sprache = new System.Windows.Forms.PictureBox();
             this.PNL_Sprache = new System.Windows.Forms.Panel();
             this.PIC_Log = new System.Windows.Forms.PictureBox();
-            this.BTN_PWD = new QUAVELIO.CustomButton();
-            this.BTN_WLAN_Trennen = new QUAVELIO.CustomButton();
-            this.BTN_Refresh = new QUAVELIO.CustomButton();
-            this.BTN_Ende = new QUAVELIO.CustomButton();
-            this.BTN_WLAN_Verbinden = new QUAVELIO.CustomButton();
-            this.BTN_PWD_Cancel = new QUAVELIO.CustomButton();
-            this.BTN_PWD_OK = new QUAVELIO.CustomButton();
+            this.BTN_PWD = new DortaRio.CustomButton();
+            this.BTN_WLAN_Trennen = new DortaRio.CustomButton();
+            this.BTN_Refresh = new DortaRio.CustomButton();
+            this.BTN_Ende = new DortaRio.CustomButton();
+            this.BTN_WLAN_Verbinden = new DortaRio.CustomButton();
+            this.BTN_PWD_Cancel = new DortaRio.CustomButton();
+            this.BTN_PWD_OK = new DortaRio.CustomButton();
             ((System.ComponentModel.ISupportInitialize)(this.PIC_OBMENO_Logo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PIC_SCAN)).BeginInit();
             this.PNL_Gruppen1.SuspendLayout();
@@ -143,6 +145,7 @@ namespace QUAVELIO
             this.SCB_Gruppen.Name = "SCB_Gruppen";
             this.SCB_Gruppen.Size = new System.Drawing.Size(45, 320);
             this.SCB_Gruppen.TabIndex = 186;
+            this.SCB_Gruppen.ValueChanged += new System.EventHandler(this.SCB_Gruppen_ValueChanged);
             // 
             // PNL_Gruppen1
             // 
@@ -261,7 +264,7 @@ namespace QUAVELIO
             this.BTN_PWD.ImageList = this.IMG_List_50x50;
             this.BTN_PWD.Location = new System.Drawing.Point(153, 368);
             this.BTN_PWD.Name = "BTN_PWD";
-            this.BTN_PWD.RoundCorners = QUAVELIO.Corners.All;
+            this.BTN_PWD.RoundCorners = DortaRio.Corners.All;
             this.BTN_PWD.Size = new System.Drawing.Size(50, 50);
             this.BTN_PWD.TabIndex = 189;
             this.BTN_PWD.Click += new System.EventHandler(this.BTN_PWD_Click);
@@ -276,7 +279,7 @@ namespace QUAVELIO
             this.BTN_WLAN_Trennen.ImageList = this.IMG_List_50x50;
             this.BTN_WLAN_Trennen.Location = new System.Drawing.Point(433, 368);
             this.BTN_WLAN_Trennen.Name = "BTN_WLAN_Trennen";
-            this.BTN_WLAN_Trennen.RoundCorners = QUAVELIO.Corners.All;
+            this.BTN_WLAN_Trennen.RoundCorners = DortaRio.Corners.All;
             this.BTN_WLAN_Trennen.Size = new System.Drawing.Size(50, 50);
             this.BTN_WLAN_Trennen.TabIndex = 180;
             this.BTN_WLAN_Trennen.Click += new System.EventHandler(this.BTN_WLAN_Trennen_Click);
@@ -290,7 +293,7 @@ namespace QUAVELIO
             this.BTN_Refresh.ImageList = this.IMG_List_50x50;
             this.BTN_Refresh.Location = new System.Drawing.Point(273, 368);
             this.BTN_Refresh.Name = "BTN_Refresh";
-            this.BTN_Refresh.RoundCorners = QUAVELIO.Corners.All;
+            this.BTN_Refresh.RoundCorners = DortaRio.Corners.All;
             this.BTN_Refresh.Size = new System.Drawing.Size(50, 50);
             this.BTN_Refresh.TabIndex = 179;
             this.BTN_Refresh.Click += new System.EventHandler(this.BTN_Refresh_Click);
@@ -303,7 +306,7 @@ namespace QUAVELIO
             this.BTN_Ende.ImageList = this.IMG_List_50x50;
             this.BTN_Ende.Location = new System.Drawing.Point(27, 368);
             this.BTN_Ende.Name = "BTN_Ende";
-            this.BTN_Ende.RoundCorners = QUAVELIO.Corners.All;
+            this.BTN_Ende.RoundCorners = DortaRio.Corners.All;
             this.BTN_Ende.Size = new System.Drawing.Size(50, 50);
             this.BTN_Ende.TabIndex = 176;
             this.BTN_Ende.Click += new System.EventHandler(this.BTN_Ende_Click);
@@ -318,7 +321,7 @@ namespace QUAVELIO
             this.BTN_WLAN_Verbinden.ImageList = this.IMG_List_50x50;
             this.BTN_WLAN_Verbinden.Location = new System.Drawing.Point(489, 368);
             this.BTN_WLAN_Verbinden.Name = "BTN_WLAN_Verbinden";
-            this.BTN_WLAN_Verbinden.RoundCorners = QUAVELIO.Corners.All;
+            this.BTN_WLAN_Verbinden.RoundCorners = DortaRio.Corners.All;
             this.BTN_WLAN_Verbinden.Size = new System.Drawing.Size(50, 50);
             this.BTN_WLAN_Verbinden.TabIndex = 175;
             this.BTN_WLAN_Verbinden.Click += new System.EventHandler(this.BTN_WLAN_Verbinden_Click);
@@ -332,7 +335,7 @@ namespace QUAVELIO
             this.BTN_PWD_Cancel.ImageList = this.IMG_List_50x50;
             this.BTN_PWD_Cancel.Location = new System.Drawing.Point(90, 295);
             this.BTN_PWD_Cancel.Name = "BTN_PWD_Cancel";
-            this.BTN_PWD_Cancel.RoundCorners = QUAVELIO.Corners.All;
+            this.BTN_PWD_Cancel.RoundCorners = DortaRio.Corners.All;
             this.BTN_PWD_Cancel.Size = new System.Drawing.Size(50, 50);
             this.BTN_PWD_Cancel.TabIndex = 181;
             this.BTN_PWD_Cancel.Click += new System.EventHandler(this.BTN_PWD_Cancel_Click);
@@ -346,7 +349,7 @@ namespace QUAVELIO
             this.BTN_PWD_OK.ImageList = this.IMG_List_50x50;
             this.BTN_PWD_OK.Location = new System.Drawing.Point(393, 295);
             this.BTN_PWD_OK.Name = "BTN_PWD_OK";
-            this.BTN_PWD_OK.RoundCorners = QUAVELIO.Corners.All;
+            this.BTN_PWD_OK.RoundCorners = DortaRio.Corners.All;
             this.BTN_PWD_OK.Size = new System.Drawing.Size(50, 50);
             this.BTN_PWD_OK.TabIndex = 180;
             this.BTN_PWD_OK.Click += new System.EventHandler(this.BTN_PWD_OK_Click);

@@ -174,7 +174,7 @@ namespace QUAVELIO
             {
                 if( Zeile.Contains("OBMENO-Navi"))
                 {
-                    ReceiverName = Zeile.Substring(9).Trim();
+                    ReceiverName = Zeile.Substring(Zeile.IndexOf(':') + 1).Trim();
                 }
 
                 if (Zeile.Contains("Signal") & !String.IsNullOrEmpty(ReceiverName))
@@ -293,7 +293,7 @@ namespace QUAVELIO
 
             // Zuerst einmal hinzufügen der XML-Datei als neues Profil
             OsCommand.StartInfo.FileName = "netsh";
-            OsCommand.StartInfo.Arguments = "wlan add profile filename=\"" + Verzeichnis + xmlDatei;
+            OsCommand.StartInfo.Arguments = "wlan add profile filename=\"" + Verzeichnis + xmlDatei + "\"";
             OsCommand.StartInfo.UseShellExecute = false;
             OsCommand.StartInfo.CreateNoWindow = true;
             OsCommand.Start();
@@ -401,6 +401,15 @@ namespace QUAVELIO
                 p++;
             }
 
+            // Die Bildlaufleiste reicht über die Zeilen, die nicht in PNL_Gruppen1 passen
+            PNL_Gruppen.Height = Math.Max(p * 35, PNL_Gruppen1.ClientSize.Height);
+            SCB_Gruppen.LargeChange = PNL_Gruppen1.ClientSize.Height;
+            SCB_Gruppen.Maximum = PNL_Gruppen.Height - 1;
+        }
+
+        private void SCB_Gruppen_ValueChanged(object sender, EventArgs e)
+        {
+            PNL_Gruppen.Top = -SCB_Gruppen.Value;
         }
 
         private void FarbwechselPanel()
@@ -448,7 +457,6 @@ namespace QUAVELIO
         /// <param name="WarteAufVerbindung">Soll in dieser Routinbe auf aufbau gewartet werden</param>
         public static bool Verbinden( string WelchesNavi, bool WarteAufVerbindung)
         {
-            bool Beenden = false;
             if (!WelchesNavi.Contains("OBMENO-Navi"))
             {
                 WelchesNavi = "OBMENO-Navi " + WelchesNavi;
@@ -463,6 +471,7 @@ namespace QUAVELIO
                 return false;
             }
 
+            ax.TXT_PWD.Text = ax.Passwort;
             ax.VerbindungAufbauen();
 
             while( WarteAufVerbindung & !ax.GefundeneReceiver[WelchesNavi].AktiveVerbindung)
@@ -471,7 +480,7 @@ namespace QUAVELIO
                 ax.VerbundenesWlan();
             }
 
-            return Beenden;
+            return ax.GefundeneReceiver[WelchesNavi].AktiveVerbindung;
         }
 
         /// <summary>

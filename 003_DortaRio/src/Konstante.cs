@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
@@ -17,6 +18,13 @@ namespace DortaRio
         /// XML-Datei
         /// </summary>
         public const string XMLDatei = @"Land.xml";
+        /// <summary>
+        /// Farben für aktive und inaktive Schaltflächen und Listenzeilen; aktiv ist das Orange der Länderauswahl.
+        /// </summary>
+        public static readonly Color FarbeButtonAktiv = Color.FromArgb(255, 204, 0);
+        public static readonly Color FarbeButtonInaktiv = SystemColors.Control;
+        public static readonly Color FarbeListAktiv = Color.FromArgb(255, 204, 0);
+        public static readonly Color FarbeListInaktiv = SystemColors.Control;
         /// <summary>
         /// An instance holds no state; the constants and the two static lists are used directly.
         /// Both lists use the same ten locale keys, so a key added to only one makes indexer
