@@ -401,8 +401,9 @@ namespace QUAVELIO
                 p++;
             }
 
-            // Die Bildlaufleiste reicht über die Zeilen, die nicht in PNL_Gruppen1 passen
+            // Die Bildlaufleiste reicht über die Zeilen, die nicht in PNL_Gruppen1 passen, ein Pfeil um eine Zeile
             PNL_Gruppen.Height = Math.Max(p * 35, PNL_Gruppen1.ClientSize.Height);
+            SCB_Gruppen.SmallChange = 35;
             SCB_Gruppen.LargeChange = PNL_Gruppen1.ClientSize.Height;
             SCB_Gruppen.Maximum = PNL_Gruppen.Height - 1;
         }
