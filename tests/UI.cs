@@ -20,11 +20,6 @@ public static class UI
         throw new MissingFieldException(owner.GetType().Name, name);
     }
 
-    public static void Set(object owner, string name, object value)
-    {
-        owner.GetType().GetField(name, Alle).SetValue(owner, value);
-    }
-
     /// <summary>Calls a method of the window that the program itself calls.</summary>
     public static object Call(object owner, string name, params object[] args)
     {
