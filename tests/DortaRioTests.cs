@@ -83,7 +83,7 @@ public class DortaRioTests
         UI.WhenShown("FRM_Hilfe_PDF", hilfe =>
         {
             seite = hilfe.Text;
-            hilfe.Close();
+            hilfe.BeginInvoke(new Action(hilfe.Close));
         });
         UI.Click(UI.Get<PictureBox>(fenster, "PIC_Hilfe"));
         for (int i = 0; i < 500 && seite == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }

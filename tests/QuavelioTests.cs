@@ -210,7 +210,7 @@ public class QuavelioTests
         Assert.Contains(versionen, v => v.StartsWith("QUAVELIO "));
 
         string hilfe = null;
-        UI.WhenShown("FRM_Hilfe_PDF", form => { hilfe = form.Text; form.Close(); });
+        UI.WhenShown("FRM_Hilfe_PDF", form => { hilfe = form.Text; form.BeginInvoke(new Action(form.Close)); });
         Knopf(fenster, "PIC_Hilfe");
         for (int i = 0; i < 500 && hilfe == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
         Assert.Equal("Hilfe - Tests.pdf", hilfe);

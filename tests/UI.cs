@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -48,15 +49,19 @@ public static class UI
         typeof(Control).GetMethod(what, Alle).Invoke(control, new object[] { args });
     }
 
-    /// <summary>Once a window whose type is named so is shown, acts on it (on the thread that shows it).</summary>
+    /// <summary>
+    /// Once a window whose type is named so is shown, acts on it. The help window has a thread of
+    /// its own, so the act may run on another thread: it closes such a window with BeginInvoke.
+    /// </summary>
     public static void WhenShown(string typeName, Action<Form> act)
     {
         EventHandler idle = null;
+        int fired = 0;
         idle = (sender, e) =>
         {
-            foreach (Form form in Application.OpenForms)
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
             {
-                if (form.GetType().Name == typeName && form.Visible)
+                if (form.GetType().Name == typeName && form.Visible && System.Threading.Interlocked.Exchange(ref fired, 1) == 0)
                 {
                     Application.Idle -= idle;
                     act(form);
