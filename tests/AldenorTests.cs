@@ -246,18 +246,30 @@ public class AldenorTests
     public void Editor_ContextMenuDeletesRowAndEntry()
     {
         if (Driver.Elsewhere(this)) return;
+        CL_aldenorMLResources texte = Texte();
+        texte.Add("Schliessen", eML_Language.DE, "Schliessen");
         DataGridView grid;
-        FRM_EditResources dialog = Dialog(Texte(), out grid);
+        FRM_EditResources dialog = Dialog(texte, out grid);
+        // A click leaves the clicked cell in edit mode (EditOnEnter); an ID cell's commit changes nothing.
+        Select(grid, 0, 0);
+        grid.BeginEdit(false);
+        UI.Get<ToolStripMenuItem>(dialog, "m_Menu_DeleteRow").PerformClick();
+        Assert.True(dialog.DataModified);
+        Assert.False(dialog.belviVio.Exist("Abbrechen"));
+
         Select(grid, 1, 3);
+        grid.BeginEdit(false);
         UI.Get<ToolStripMenuItem>(dialog, "m_Menu_DeleteLanguageItem").PerformClick();
-        Assert.False(dialog.belviVio.Exist("Speichern", eML_Language.FR));
         Assert.Equal("Speichern", grid.Rows[1].Cells[3].Value.ToString());
         Assert.Equal(Color.Red, grid.Rows[1].Cells[3].Style.ForeColor);
 
-        Select(grid, 0, 2);
+        Select(grid, 0, 1);
+        grid.BeginEdit(false);
         UI.Get<ToolStripMenuItem>(dialog, "m_Menu_DeleteRow").PerformClick();
-        Assert.False(dialog.belviVio.Exist("Abbrechen"));
         Assert.Equal("Speichern", grid.Rows[0].Cells[0].Value);
+        grid.CurrentCell = grid.Rows[0].Cells[2];
+        Assert.False(dialog.belviVio.Exist("Schliessen"));
+        Assert.False(dialog.belviVio.Exist("Speichern", eML_Language.FR));
         dialog.Close();
     }
 
@@ -376,5 +388,6 @@ public class AldenorTests
         Assert.Equal("Abbrechen", texte.Text("Abbrechen", eML_Language.DE));
         Assert.Equal("Quit", texte.Text("Abbrechen", eML_Language.EN));
         Assert.False(texte.Exist("Speichern", eML_Language.IT));
+        Assert.True(dialog.DataModified);
     }
 }

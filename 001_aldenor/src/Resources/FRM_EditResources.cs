@@ -463,6 +463,7 @@ namespace aldenor.Resources
             if (!String.IsNullOrEmpty(csOriginal) && csText.Equals(csOriginal)) { nL++; continue; }
             
             m_clTextContainer.Modify(csID, eLanguage[nL], csText);
+            m_bModified = true;
             nL++;
           }
 
@@ -633,17 +634,21 @@ namespace aldenor.Resources
 
     private void m_Menu_DeleteRow_Click(object sender, EventArgs e)
     {
+      // The clicked cell is committed first, so that its commit cannot add the group back.
+      DGV_Text.EndEdit();
       if (DGV_Text.SelectedCells.Count == 0) return;
       int nRow = DGV_Text.SelectedCells[0].RowIndex;
       CL_aldenorML_TextGroup clTextGroup = (CL_aldenorML_TextGroup)this.DGV_Text.Rows[nRow].Cells[0].Tag;
       if (clTextGroup == null) return;
       // The grid row is removed only if the container removed the group. RemoveAt does not raise
       // UserDeletedRow.
-      if (m_clTextContainer.m_clResContainer.Remove(clTextGroup.m_csName)) DGV_Text.Rows.RemoveAt(nRow);
+      if (m_clTextContainer.m_clResContainer.Remove(clTextGroup.m_csName)) { DGV_Text.Rows.RemoveAt(nRow); m_bModified = true; }
     }
 
     private void m_Menu_DeleteLanguageItem_Click(object sender, EventArgs e)
     {
+      // The clicked cell is committed first, so that its commit cannot add the entry back.
+      DGV_Text.EndEdit();
       if (DGV_Text.SelectedCells.Count != 1) return;
       int nRow = DGV_Text.SelectedCells[0].RowIndex;
       int nColumn = DGV_Text.SelectedCells[0].ColumnIndex;
@@ -656,6 +661,7 @@ namespace aldenor.Resources
       CL_aldenorML_TextGroup clTextGroup = m_clTextContainer.TextGroup(csName);
       if (clTextGroup == null) return;
       clTextGroup.m_clItems.Remove(eLanguage);
+      m_bModified = true;
 
       // This suppresses DGV_Text_CellValueChanged while the cell receives the fallback text.
       // Without it the handler would call Add and store that text as the entry just removed.
