@@ -179,18 +179,18 @@ public class QuavelioTests
         FRM_Main fenster = UI.Show(new FRM_Main());
         FRM_Sprache sprache = UI.Get<FRM_Sprache>(fenster, "Uebersetzung");
         Panel flaggen = UI.Get<Panel>(fenster, "PNL_Sprache");
-        Knopf(fenster, "PIC_Sprache");
+        UI.Tap(UI.Get<Control>(fenster, "PIC_Sprache"));
         Assert.Equal(new[] { "de-AT", "de-CH", "en-GB", "en-US" }, flaggen.Controls.Cast<Control>().Select(c => c.Name));
 
-        UI.Click(flaggen.Controls["en-GB"]);
+        UI.Tap(flaggen.Controls["en-GB"]);
         Assert.False(flaggen.Visible);
         Assert.Equal("OBMENO WLAN networks", UI.Get<Label>(fenster, "LBL_Kopf").Text);
         Assert.Equal("Password for connection", UI.Get<Label>(fenster, "LBL_PWD").Text);
         Assert.Equal("en-GB", sprache.aktuellesLand.Code);
         Assert.Same(sprache.aktuellesLand.Bild_32, UI.Get<PictureBox>(fenster, "PIC_Sprache").Image);
 
-        Knopf(fenster, "PIC_Sprache");
-        UI.Click(flaggen.Controls["de-AT"]);
+        UI.Tap(UI.Get<Control>(fenster, "PIC_Sprache"));
+        UI.Tap(flaggen.Controls["de-AT"]);
         Assert.Equal("OBMENO WLAN Netzwerke", UI.Get<Label>(fenster, "LBL_Kopf").Text);
     }
 
@@ -206,12 +206,12 @@ public class QuavelioTests
             versionen = log.Controls.OfType<ListBox>().Single().Items.Cast<string>().ToArray();
             log.Close();
         });
-        Knopf(fenster, "PIC_Version");
+        UI.Tap(UI.Get<Control>(fenster, "PIC_Version"));
         Assert.Contains(versionen, v => v.StartsWith("QUAVELIO "));
 
         string hilfe = null;
         UI.WhenShown("FRM_Hilfe_PDF", form => { hilfe = form.Text; form.BeginInvoke(new Action(form.Close)); });
-        Knopf(fenster, "PIC_Hilfe");
+        UI.Tap(UI.Get<Control>(fenster, "PIC_Hilfe"));
         for (int i = 0; i < 500 && hilfe == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
         Assert.Equal("Hilfe - Tests.pdf", hilfe);
     }

@@ -34,6 +34,17 @@ public static class UI
         Raise(control, "OnClick", EventArgs.Empty);
     }
 
+    /// <summary>
+    /// Taps a control at its place on the screen (xdotool on the X display), so that the tap goes to
+    /// whatever window lies on top there, and lets the program answer.
+    /// </summary>
+    public static void Tap(Control control)
+    {
+        Point mitte = control.PointToScreen(new Point(control.Width / 2, control.Height / 2));
+        System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", "mousemove " + mitte.X + " " + mitte.Y + " click 1") { UseShellExecute = false }).WaitForExit();
+        for (int i = 0; i < 50; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+    }
+
     public static void Mouse(Control control, string what, int x, int y, int clicks = 1)
     {
         Raise(control, what, new MouseEventArgs(MouseButtons.Left, clicks, x, y, 0));
@@ -50,26 +61,21 @@ public static class UI
     }
 
     /// <summary>
-    /// Once a window whose type is named so is shown, acts on it. The help window has a thread of
-    /// its own, so the act may run on another thread: it closes such a window with BeginInvoke.
+    /// Once a window whose type is named so is shown, acts on it. A timer looks for it, since Mono
+    /// raises no Idle in a dialog opened by a tap that DoEvents handles. The help window has a thread
+    /// of its own: the act closes such a window with BeginInvoke.
     /// </summary>
     public static void WhenShown(string typeName, Action<Form> act)
     {
-        EventHandler idle = null;
-        int fired = 0;
-        idle = (sender, e) =>
+        Timer timer = new Timer { Interval = 20 };
+        timer.Tick += (sender, e) =>
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
-            {
-                if (form.GetType().Name == typeName && form.Visible && System.Threading.Interlocked.Exchange(ref fired, 1) == 0)
-                {
-                    Application.Idle -= idle;
-                    act(form);
-                    return;
-                }
-            }
+            Form form = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible);
+            if (form == null) return;
+            timer.Dispose();
+            act(form);
         };
-        Application.Idle += idle;
+        timer.Start();
     }
 
     /// <summary>Answers the next file dialog with a full path, as a user types it and confirms.</summary>

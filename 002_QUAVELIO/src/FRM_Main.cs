@@ -42,6 +42,10 @@ namespace QUAVELIO
 		{
 			TXT_PWD.Text = Passwort;
 
+			// Mono stacks LBL_Kopf above the header icons. Once the handles exist, raising one control
+			// makes Mono stack them all in the designer's order again, so the icons get the taps.
+			PIC_Sprache.BringToFront();
+
 			NetzwerkeSuchen();
 		}
 
