@@ -86,7 +86,7 @@ public class DortaRioTests
             hilfe.BeginInvoke(new Action(hilfe.Close));
         });
         UI.Click(UI.Get<PictureBox>(fenster, "PIC_Hilfe"));
-        for (int i = 0; i < 500 && seite == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+        UI.Wait(() => seite != null, 5000);
         Assert.Equal("Hilfe - Tests.pdf", seite);
     }
 

@@ -126,7 +126,7 @@ public class QuavelioTests
         Assert.True(UI.Get<PictureBox>(fenster, "PIC_SCAN").Visible);
         Assert.Equal(Konstante.FarbeButtonAktiv, UI.Get<Button>(fenster, "BTN_Refresh").BackColor);
         Netze("OBMENO-Navi C3-003,70,x");
-        for (int i = 0; i < 300 && Zeilen(fenster).Count != 1; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+        UI.Wait(() => Zeilen(fenster).Count == 1, 3000);
         Assert.Equal("OBMENO-Navi C3-003", Zeilen(fenster).Single().Name);
 
         Knopf(fenster, "BTN_Refresh");
@@ -212,7 +212,7 @@ public class QuavelioTests
         string hilfe = null;
         UI.WhenShown("FRM_Hilfe_PDF", form => { hilfe = form.Text; form.BeginInvoke(new Action(form.Close)); });
         UI.Tap(UI.Get<Control>(fenster, "PIC_Hilfe"));
-        for (int i = 0; i < 500 && hilfe == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+        UI.Wait(() => hilfe != null, 5000);
         Assert.Equal("Hilfe - Tests.pdf", hilfe);
     }
 

@@ -42,7 +42,13 @@ public static class UI
     {
         Point mitte = control.PointToScreen(new Point(control.Width / 2, control.Height / 2));
         System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", "mousemove " + mitte.X + " " + mitte.Y + " click 1") { UseShellExecute = false }).WaitForExit();
-        for (int i = 0; i < 50; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+        Wait(() => false, 500);
+    }
+
+    /// <summary>Lets the program work until done() is true, or for at most so many milliseconds.</summary>
+    public static void Wait(Func<bool> done, int milliseconds)
+    {
+        for (int i = 0; i < milliseconds / 10 && !done(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
     }
 
     public static void Mouse(Control control, string what, int x, int y, int clicks = 1)
