@@ -74,6 +74,15 @@ public class AldenorTests
         Assert.Equal(new[] { "Abbrechen", "Speichern" }, geladen.TextResources.Keys);
         Assert.Equal("Enregistrer", geladen.Text("Speichern", eML_Language.FR));
         Assert.False(geladen.Exist("Abbrechen", eML_Language.FR));
+
+        // The counter goes on from the file's, and a copy's from its original's.
+        CL_aldenorMLResources erzeugt = new CL_aldenorMLResources();
+        erzeugt.Add(null, eML_Language.DE, "a");
+        erzeugt.Delete(erzeugt.Add(null, eML_Language.DE, "b"));
+        erzeugt.SerializeXML(datei);
+        Assert.True(geladen.DeserializeXML(datei));
+        Assert.Equal("String_3", geladen.Add(null, eML_Language.DE, "c"));
+        Assert.Equal("String_4", geladen.Clone().Add(null, eML_Language.DE, "d"));
     }
 
     [Fact]
@@ -121,13 +130,13 @@ public class AldenorTests
         Assert.Equal("Save", kopf.Text);
 
         DataGridView grid = new DataGridView();
-        grid.Columns.Add("c1", "c1");
+        grid.Columns.Add(new DataGridViewCheckBoxColumn { Name = "c1", HeaderText = "c1" });
         DataGridViewTextBoxColumn spalte = new DataGridViewTextBoxColumn { Name = "c2", HeaderText = "c2" };
         settings.Translate("Abbrechen", spalte);
         Assert.Equal("Cancel", spalte.HeaderText);
-        settings.Translate("Abbrechen", (DataGridViewColumn)grid.Columns[0]);
-        Assert.Equal("Cancel", grid.Columns[0].Name);
-        settings.TranslateDataSetColumn("Speichern", "Cancel", grid);
+        settings.Translate("Abbrechen", grid.Columns[0]);
+        Assert.Equal("Cancel", grid.Columns[0].HeaderText);
+        settings.TranslateDataSetColumn("Speichern", "c1", grid);
         settings.TranslateDataSetColumn("Speichern", "fehlt", grid);
         Assert.Equal("Save", grid.Columns[0].HeaderText);
     }
@@ -156,6 +165,8 @@ public class AldenorTests
         Assert.Equal(eML_Language.Default, CL_aldenorLanguages.LanguageFromShortID("Default"));
         Assert.Equal(eML_Language.NONE, CL_aldenorLanguages.LanguageFromShortID("XX"));
 
+        new CL_aldenorLanguages();
+        new CL_aldenorLanguages();
         ComboBox auswahl = new ComboBox();
         CL_aldenorLanguages.Fill_CB_Language(auswahl, eML_Language.FR);
         Assert.Equal(8, auswahl.Items.Count);
@@ -314,6 +325,28 @@ public class AldenorTests
         Select(grid, 1, 2);
         UI.Click(UI.Get<Button>(dialog, "BUT_SearchPaste"));
         Assert.Equal("Store all", dialog.belviVio.Text("B", eML_Language.EN));
+        Assert.Equal(new[] { 2, 1 }, Selected(grid));
+
+        // An empty cell among the selected ones is passed over.
+        grid.Rows[0].Cells[3].Value = null;
+        grid.ClearSelection();
+        grid.Rows[0].Cells[3].Selected = true;
+        grid.Rows[1].Cells[2].Selected = true;
+        suche.Text = "Store";
+        ersatz.Text = "Keep";
+        UI.Click(UI.Get<Button>(dialog, "BUT_Paste"));
+        Assert.Equal("Keep all", dialog.belviVio.Text("B", eML_Language.EN));
+        dialog.Close();
+
+        // Without a new row, the last row is searched too, and a search from it ends.
+        dialog = UI.Show(new FRM_EditResources(texte, false));
+        grid = UI.Get<DataGridView>(dialog, "DGV_Text");
+        UI.Get<TextBox>(dialog, "EDT_Search").Text = "Saved";
+        Select(grid, 0, 0);
+        UI.Key(dialog, Keys.F3);
+        Assert.Equal(new[] { 2, 1 }, Selected(grid));
+        UI.Get<TextBox>(dialog, "EDT_Search").Text = "fehlt";
+        UI.Key(dialog, Keys.F3);
         Assert.Equal(new[] { 2, 1 }, Selected(grid));
         dialog.Close();
     }

@@ -207,10 +207,10 @@ namespace aldenor.Language
       if (m_bUseInternal)
         return;
       string csUebersetzung = GetTranslation(p_csID);
-      // This overload sets the column Name, not the header text, so any code that later looks the
-      // column up by its name sees the translated value.
+      // Like the text box overload, this sets the visible HeaderText and keeps the Name, so later
+      // lookups by the column's name still find it.
       if (!csUebersetzung.StartsWith("**ERR: "))
-        p_clCol.Name = csUebersetzung;
+        p_clCol.HeaderText = csUebersetzung;
       }
     //---------------------------------------------------------------------------
     // Translate

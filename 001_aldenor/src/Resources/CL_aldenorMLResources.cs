@@ -38,8 +38,9 @@ namespace aldenor.Resources
         public CL_aldenorMLResources Clone()
         {
             // The copy is rebuilt through Add, so every group gets a new ID counted from 1 in name
-            // order instead of keeping its old ID. The copy's language is reset to DE rather than
-            // taken over.
+            // order instead of keeping its old ID. The counter then goes on from the original's, so
+            // a new generated name cannot meet an existing one. The copy's language is reset to DE
+            // rather than taken over.
             CL_aldenorMLResources clRet = new CL_aldenorMLResources();
             clRet.m_clResContainer = new SortedList<string,CL_aldenorML_TextGroup>();
             clRet.m_eAktLanguage    = eML_Language.DE;
@@ -51,6 +52,7 @@ namespace aldenor.Resources
             foreach(CL_aldenorML_TextGroup textGroup in m_clResContainer.Values)
                 foreach(CL_aldenorML_TextItem item in textGroup.m_clItems.Values)
                     clRet.Add(textGroup.m_csName, item.m_eLanguage, item.m_csText);
+            clRet.m_nMaxUsedID = Math.Max(clRet.m_nMaxUsedID, this.m_nMaxUsedID);
             return clRet;
         }
         
@@ -451,9 +453,10 @@ namespace aldenor.Resources
                 {
                     clTmp = (CL_aldenorMLResources)serializer.Deserialize(fs);
 
-                    // Only the texts and the file name are taken from the file. The current
-                    // language and the ID counter of this instance stay as they were.
+                    // The texts, the ID counter and the file name are taken from the file. The
+                    // current language of this instance stays as it was.
                     this.m_clResContainer = clTmp.m_clResContainer;
+                    this.m_nMaxUsedID = clTmp.m_nMaxUsedID;
                     this.m_csFilename = csFileName;
                     bRet = true;
                 }
@@ -497,6 +500,7 @@ namespace aldenor.Resources
                     clTmp = (CL_aldenorMLResources)serializer.Deserialize(fs);
 
                     this.m_clResContainer = clTmp.m_clResContainer;
+                    this.m_nMaxUsedID = clTmp.m_nMaxUsedID;
                     this.m_csFilename = csFileName;
                     bRet = true;
                 }
@@ -510,7 +514,7 @@ namespace aldenor.Resources
                         MessageBox.Show(csMessage);
                     }
                     else
-                        throw e;
+                        throw;
                 }
                 finally
                 {
@@ -527,7 +531,7 @@ namespace aldenor.Resources
                     MessageBox.Show(csMessage);
                 }
                 else
-                    throw e;
+                    throw;
             }
             return bRet;
         }

@@ -580,6 +580,8 @@ namespace aldenor.Resources
         nColumn = DGV_Text.SelectedCells[nSelectedCell].ColumnIndex;
         // A selected ID cell ends the whole paste, and the selected cells after it stay unchanged.
         if (nColumn < 1) return;
+        // An empty cell holds no text to search, so it is skipped when there is a search text.
+        if (!String.IsNullOrEmpty(m_csFind) && DGV_Text.Rows[nRow].Cells[nColumn].Value == null) { nSelectedCell++; continue; }
 
         // search for find expression
         if(String.IsNullOrEmpty(m_csFind))
@@ -736,8 +738,8 @@ namespace aldenor.Resources
         nRow++;
         nColumn = 0;
       }
-      // Row Rows.Count - 1 is treated as past the end, and the search wraps to row 0.
-      if (nRow >= DGV_Text.Rows.Count - 1) nRow = 0;
+      // Past the last row the search wraps to row 0.
+      if (nRow >= DGV_Text.Rows.Count) nRow = 0;
 
       // The selection is cleared first, so only the hit, or the restored start cell, is selected
       // afterwards.
@@ -749,7 +751,7 @@ namespace aldenor.Resources
         {
           nColumn = 0;
           nRow++;
-          if (nRow >= DGV_Text.Rows.Count - 1) nRow = 0;
+          if (nRow >= DGV_Text.Rows.Count) nRow = 0;
           continue;
         }
 

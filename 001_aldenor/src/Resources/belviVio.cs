@@ -40,8 +40,8 @@ namespace aldenor.Resources
   public class CL_aldenorLanguages
     {
     /// <summary>
-    /// This list is static and shared by every instance. Init appends to it on each call, so each
-    /// new instance adds another copy of all eight entries.
+    /// This list is static and shared by every instance. Init fills it anew on each call, so it
+    /// holds the eight entries once however many instances are created.
     /// </summary>
     internal static List<CL_LanguageTyp> m_Languages = new List<CL_LanguageTyp>();
     public CL_aldenorLanguages()
@@ -52,6 +52,7 @@ namespace aldenor.Resources
       {
       // The order sets the order of picker entries and grid columns; DE must stay first because
       // the checklist starts at index 1.
+      m_Languages.Clear();
       m_Languages.Add(new CL_LanguageTyp(eML_Language.DE, "Deutsch",    "DE Deutsch"));
       m_Languages.Add(new CL_LanguageTyp(eML_Language.EN, "Englisch",   "EN English"));
       m_Languages.Add(new CL_LanguageTyp(eML_Language.FR, "Französisch","FR Francaise"));
