@@ -58,6 +58,18 @@ public class DortaRioTests
             typeof(FRM_Sprache).Assembly.EntryPoint.Invoke(null, null);
             Assert.Equal("en-GB", Gespeichert(ordner));
         }
+
+        // A stored country that the picker does not offer is marked nowhere, and a click picks another.
+        File.WriteAllText(Path.Combine(ordner, "Land.xml"), "<LandXML><Code>fr-CH</Code></LandXML>");
+        UI.WhenShown("FRM_Sprache", fenster =>
+        {
+            Assert.Empty(Markiert(fenster));
+            UI.Click(UI.Get<Panel>(fenster, "PNL_Daten").Controls["en-US"]);
+            Assert.Equal(new[] { "en-US" }, Markiert(fenster));
+            UI.Click(UI.Get<Button>(fenster, "BTN_OK"));
+        });
+        typeof(FRM_Sprache).Assembly.EntryPoint.Invoke(null, null);
+        Assert.Equal("en-US", Gespeichert(ordner));
     }
 
     [Fact]

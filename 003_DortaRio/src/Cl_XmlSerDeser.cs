@@ -80,10 +80,10 @@ namespace DortaRio
             TextWriter xmlTextWriter = null;
             try
             {
-                // StreamWriter truncates an existing file, so a failure during serialization
-                // leaves it incomplete.
-                xmlTextWriter = new StreamWriter(csFileName);
+                // The serializer is built before StreamWriter truncates an existing file; a failure
+                // during serialization still leaves the file incomplete.
                 XmlSerializer xmlSer = new XmlSerializer(typeof(T));
+                xmlTextWriter = new StreamWriter(csFileName);
                 xmlSer.Serialize(xmlTextWriter, instanceRef);
                 blnSuccess = true;
             }

@@ -319,7 +319,7 @@ namespace DortaRio
 
                 #region Panel
                 // Panels are 200 px apart across and 100 px down; after three rows ZeilenPos
-                // restarts and SpallenPos becomes 1, e.g. the fourth country sits at (210, 20).
+                // restarts and SpallenPos moves one column on, e.g. the fourth country sits at (210, 20).
                 PNL_Auswahl.Location = new Point(10 + SpallenPos * 200, 20 + ZeilenPos * 100);
                 PNL_Auswahl.Size = new Size(180, 80);
                 // Panel, flag and label all carry the code as Name so Auswahl_Click can read it
@@ -359,7 +359,7 @@ namespace DortaRio
                 if (ZeilenPos == 3)
                 {
                     ZeilenPos = 0;
-                    SpallenPos = 1;
+                    SpallenPos++;
                 }
             }
         }
@@ -381,8 +381,9 @@ namespace DortaRio
                 PictureBox PIC_Sonst = (PictureBox)sender;
                 LandAngeklickt = PIC_Sonst.Name.ToString();
             }
-            // The old panel is reset before the new one is marked, so only one stays highlighted.
-            if (!String.IsNullOrEmpty(Ausgewaehlt))
+            // The old panel is reset before the new one is marked, so only one stays highlighted. A
+            // stored code that the picker does not offer has no panel to reset.
+            if (!String.IsNullOrEmpty(Ausgewaehlt) && PanelListe.ContainsKey(Ausgewaehlt))
             {
                 PanelListe[Ausgewaehlt].BackColor = FarbeInaktiv;
             }
