@@ -89,7 +89,7 @@ public class QuavelioTests
 
         UI.Get<TextBox>(fenster, "TXT_PWD").Text = "a<b";
         Knopf(fenster, "BTN_WLAN_Verbinden");
-        string profil = File.ReadAllText(@"C:\obmeno-pilot-data\OBMENO-WLANWLANConnect.xml");
+        string profil = File.ReadAllText(Path.Combine(@"C:\obmeno-pilot-data\OBMENO-WLAN", "WLANConnect.xml"));
         Assert.Contains("<name>OBMENO-Navi A1-002</name>", profil);
         Assert.Contains("<hex>4F424D454E4F2D4E6176692041312D303032</hex>", profil);
         Assert.Contains("<keyMaterial>a&lt;b</keyMaterial>", profil);
@@ -289,6 +289,7 @@ public class QuavelioTests
         Assert.True(FRM_Main.Verbinden("A1-001", true));
         Assert.Equal("Verbunden", FRM_Main.Scannen()["OBMENO-Navi A1-001"].VerbindungsStatus);
         Assert.False(FRM_Main.Verbinden("Z9-999", true));
+        Assert.False(FRM_Main.Verbinden("A1-002", true));
         Assert.False(FRM_Main.Verbinden("OBMENO-Navi A1-002", false));
 
         Assert.True(FRM_Main.Trennen());

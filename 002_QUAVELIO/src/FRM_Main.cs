@@ -170,6 +170,7 @@ namespace QUAVELIO
             OsCommand.Start();
             output = OsCommand.StandardOutput.ReadToEnd();
             OsCommand.WaitForExit();
+            OsCommand.Dispose();
 
             StringReader Antwort = new StringReader(output.ToString());
             Zeile = null;
@@ -233,6 +234,7 @@ namespace QUAVELIO
             OsCommand.Start();
             output = OsCommand.StandardOutput.ReadToEnd();
             OsCommand.WaitForExit();
+            OsCommand.Dispose();
 
             StringReader Antwort = new StringReader(output.ToString());
             Zeile = null;
@@ -289,7 +291,7 @@ namespace QUAVELIO
             "</MSM>\r\n" +
             "</WLANProfile>\r\n";
 
-            tw = new StreamWriter(Verzeichnis + xmlDatei);
+            tw = new StreamWriter(Path.Combine(Verzeichnis, xmlDatei));
             tw.Write(XMLDateiInhalt);
             tw.Close();
 
@@ -297,7 +299,7 @@ namespace QUAVELIO
 
             // Zuerst einmal hinzufügen der XML-Datei als neues Profil
             OsCommand.StartInfo.FileName = "netsh";
-            OsCommand.StartInfo.Arguments = "wlan add profile filename=\"" + Verzeichnis + xmlDatei + "\"";
+            OsCommand.StartInfo.Arguments = "wlan add profile filename=\"" + Path.Combine(Verzeichnis, xmlDatei) + "\"";
             OsCommand.StartInfo.UseShellExecute = false;
             OsCommand.StartInfo.CreateNoWindow = true;
             OsCommand.Start();
@@ -479,10 +481,13 @@ namespace QUAVELIO
             ax.TXT_PWD.Text = ax.Passwort;
             ax.VerbindungAufbauen();
 
-            while( WarteAufVerbindung & !ax.GefundeneReceiver[WelchesNavi].AktiveVerbindung)
+            // Es wird höchstens 20 Sekunden auf die Verbindung gewartet
+            int Versuche = 0;
+            while( WarteAufVerbindung & !ax.GefundeneReceiver[WelchesNavi].AktiveVerbindung & Versuche < 20)
             {
                 System.Threading.Thread.Sleep(1000);
                 ax.VerbundenesWlan();
+                Versuche++;
             }
 
             return ax.GefundeneReceiver[WelchesNavi].AktiveVerbindung;
