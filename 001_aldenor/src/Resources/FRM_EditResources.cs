@@ -580,8 +580,6 @@ namespace aldenor.Resources
         nColumn = DGV_Text.SelectedCells[nSelectedCell].ColumnIndex;
         // A selected ID cell ends the whole paste, and the selected cells after it stay unchanged.
         if (nColumn < 1) return;
-        // An empty cell holds no text to search, so it is skipped when there is a search text.
-        if (!String.IsNullOrEmpty(m_csFind) && DGV_Text.Rows[nRow].Cells[nColumn].Value == null) { nSelectedCell++; continue; }
 
         // search for find expression
         if(String.IsNullOrEmpty(m_csFind))
@@ -591,6 +589,8 @@ namespace aldenor.Resources
         }
         else
         {
+          // An empty cell holds no text to search, so it is skipped.
+          if (DGV_Text.Rows[nRow].Cells[nColumn].Value == null) { nSelectedCell++; continue; }
           string csCellValue = DGV_Text.Rows[nRow].Cells[nColumn].Value.ToString();
           if (m_bMatchTotalCell)
           {
