@@ -226,15 +226,15 @@ public class AldenorTests
         Assert.False(dialog.DataModified);
 
         grid.Rows[0].Cells[3].Value = "Annuler";
-        Assert.Equal("Annuler", dialog.belviVio.Text("Abbrechen", eML_Language.FR));
+        Assert.Equal("Annuler", dialog.TextContainer.Text("Abbrechen", eML_Language.FR));
         Assert.Equal(Color.Blue, grid.Rows[0].Cells[3].Style.ForeColor);
         Assert.True(dialog.DataModified);
         grid.Rows[1].Cells[2].Value = null;
-        Assert.False(dialog.belviVio.Exist("Speichern", eML_Language.EN));
+        Assert.False(dialog.TextContainer.Exist("Speichern", eML_Language.EN));
 
         grid.Rows[0].Cells[0].Value = "Abbruch";
-        Assert.True(dialog.belviVio.Exist("Abbruch"));
-        Assert.False(dialog.belviVio.Exist("Abbrechen"));
+        Assert.True(dialog.TextContainer.Exist("Abbruch"));
+        Assert.False(dialog.TextContainer.Exist("Abbrechen"));
         grid.Rows[0].Cells[0].Value = " ";
         Assert.Equal("Abbruch", grid.Rows[0].Cells[0].Value);
         grid.Rows[0].Cells[0].Value = "Speichern";
@@ -246,7 +246,7 @@ public class AldenorTests
         string id = (string)grid.Rows[2].Cells[0].Value;
         Assert.StartsWith("String_", id);
         grid.Rows[2].Cells[1].Value = "Neu";
-        Assert.Equal("Neu", dialog.belviVio.Text(id, eML_Language.DE));
+        Assert.Equal("Neu", dialog.TextContainer.Text(id, eML_Language.DE));
 
         Assert.False(texte.Exist("Abbruch"));
         Assert.True(texte.Exist("Speichern", eML_Language.EN));
@@ -266,7 +266,7 @@ public class AldenorTests
         grid.BeginEdit(false);
         UI.Get<ToolStripMenuItem>(dialog, "m_Menu_DeleteRow").PerformClick();
         Assert.True(dialog.DataModified);
-        Assert.False(dialog.belviVio.Exist("Abbrechen"));
+        Assert.False(dialog.TextContainer.Exist("Abbrechen"));
 
         Select(grid, 1, 3);
         grid.BeginEdit(false);
@@ -279,8 +279,8 @@ public class AldenorTests
         UI.Get<ToolStripMenuItem>(dialog, "m_Menu_DeleteRow").PerformClick();
         Assert.Equal("Speichern", grid.Rows[0].Cells[0].Value);
         grid.CurrentCell = grid.Rows[0].Cells[2];
-        Assert.False(dialog.belviVio.Exist("Schliessen"));
-        Assert.False(dialog.belviVio.Exist("Speichern", eML_Language.FR));
+        Assert.False(dialog.TextContainer.Exist("Schliessen"));
+        Assert.False(dialog.TextContainer.Exist("Speichern", eML_Language.FR));
         dialog.Close();
     }
 
@@ -302,7 +302,7 @@ public class AldenorTests
         Assert.Equal("Save", ersatz.Text);
         Select(grid, 2, 2);
         UI.Click(UI.Get<Button>(dialog, "BUT_Paste"));
-        Assert.Equal("Save", dialog.belviVio.Text("C", eML_Language.EN));
+        Assert.Equal("Save", dialog.TextContainer.Text("C", eML_Language.EN));
         grid.Rows[2].Cells[2].Value = "Saved";
 
         suche.Text = "save";
@@ -324,7 +324,7 @@ public class AldenorTests
         ersatz.Text = "Store";
         Select(grid, 1, 2);
         UI.Click(UI.Get<Button>(dialog, "BUT_SearchPaste"));
-        Assert.Equal("Store all", dialog.belviVio.Text("B", eML_Language.EN));
+        Assert.Equal("Store all", dialog.TextContainer.Text("B", eML_Language.EN));
         Assert.Equal(new[] { 2, 1 }, Selected(grid));
 
         // An empty cell among the selected ones is passed over.
@@ -335,7 +335,7 @@ public class AldenorTests
         suche.Text = "Store";
         ersatz.Text = "Keep";
         UI.Click(UI.Get<Button>(dialog, "BUT_Paste"));
-        Assert.Equal("Keep all", dialog.belviVio.Text("B", eML_Language.EN));
+        Assert.Equal("Keep all", dialog.TextContainer.Text("B", eML_Language.EN));
         dialog.Close();
 
         // Without a new row, the last row is searched too, and a search from it ends.
@@ -390,7 +390,7 @@ public class AldenorTests
                 UI.Click(UI.Get<Button>(form, knopf));
             });
             Assert.Equal(knopf == "BUT_Ok" ? DialogResult.OK : DialogResult.Cancel, dialog.ShowDialog());
-            Assert.Equal("Abort", dialog.belviVio.Text("Abbrechen", eML_Language.EN));
+            Assert.Equal("Abort", dialog.TextContainer.Text("Abbrechen", eML_Language.EN));
             Assert.Equal("Cancel", texte.Text("Abbrechen", eML_Language.EN));
         }
     }
@@ -415,7 +415,7 @@ public class AldenorTests
         UI.ChooseFile(tabelle);
         UI.Click(UI.Get<Button>(dialog, "BUT_Import"));
 
-        CL_aldenorMLResources texte = dialog.belviVio;
+        CL_aldenorMLResources texte = dialog.TextContainer;
         Assert.Equal("Save", texte.Text("Speichern", eML_Language.EN));
         Assert.Equal("Enregistrer", texte.Text("Speichern", eML_Language.FR));
         Assert.Equal("Abbrechen", texte.Text("Abbrechen", eML_Language.DE));

@@ -19,7 +19,7 @@ namespace EditResources
             Texte.DeserializeXML(args[0]);
             FRM_EditResources Dialog = new FRM_EditResources(Texte, true);
             if (Dialog.ShowDialog() == DialogResult.OK && Dialog.DataModified)
-                Dialog.belviVio.SerializeXML(args[0]);
+                Dialog.TextContainer.SerializeXML(args[0]);
         }
     }
 }

@@ -63,7 +63,7 @@ namespace aldenor.Resources
       InitializeComponent();
 
       // The dialog edits a clone, so Cancel leaves the caller's container untouched. The edited
-      // copy is handed out through belviVio.
+      // copy is handed out through TextContainer.
       m_clTextContainer = clTextContainer.Clone();
       m_bAllowUserToAddRows = bAllowUserToAddRows;
       DGV_Text.AllowUserToAddRows = bAllowUserToAddRows;
@@ -92,7 +92,7 @@ namespace aldenor.Resources
     /// <returns>true if data has been modified otherwise false.</returns>
     public bool DataModified { get { return m_bModified; } }
 
-    public CL_aldenorMLResources belviVio { get { return m_clTextContainer; } }
+    public CL_aldenorMLResources TextContainer { get { return m_clTextContainer; } }
     public int ColumnCount { get { return DGV_Text.ColumnCount; } }
     public int GetColumnWidth(int nIndex) { return this.DGV_Text.Columns[nIndex].Width; }
     public void SetColumnWidth(int nIndex, int nWidth) { this.DGV_Text.Columns[nIndex].Width = nWidth; }
