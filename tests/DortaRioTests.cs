@@ -121,7 +121,7 @@ public class DortaRioTests
         File.WriteAllText(Path.Combine(anlage, "Land.xml"), "<LandXML><Code>en-GB</Code></LandXML>");
         sprache.ParameterVerzeichnis = anlage;
         Sprache land = sprache.aktuellesLand;
-        Assert.Equal(new object[] { "en-GB", "en", "GB", eAldenorLanguage.EN }, new object[] { sprache.Code, land.SprachCode, land.Land, land.Wieland });
+        Assert.Equal(new object[] { "en-GB", "en", "GB", eAldenorLanguage.EN }, new object[] { sprache.Code, land.SprachCode, land.Land, land.AldenorSprache });
         Assert.Equal(new[] { 64, 48, 32 }, new[] { land.Bild_64.Width, land.Bild_48.Height, land.Bild_32.Width });
         Assert.Equal(new[] { "de-AT", "de-CH", "de-DE", "en-GB", "en-US" }, sprache.verfuegbareSprachen().Keys);
 

@@ -148,7 +148,7 @@ namespace DortaRio
             info.Bild_48 = (Image)resObj;
             resObj = global::DortaRio.Properties.Resources.ResourceManager.GetObject(Konstante.FlaggenListe[Code] + "_32");
             info.Bild_32 = (Image)resObj;
-            info.Wieland = (eAldenorLanguage)Enum.Parse(typeof(eAldenorLanguage), info.SprachCode, true);
+            info.AldenorSprache = (eAldenorLanguage)Enum.Parse(typeof(eAldenorLanguage), info.SprachCode, true);
             return info;
         }
         public Dictionary<String, Sprache> verfuegbareSprachen()
@@ -398,7 +398,7 @@ namespace DortaRio
             ResourcesVorhanden = File.Exists(Path.Combine(Application.StartupPath, ResourceName));
             if (ResourcesVorhanden)
             {
-                Uebersetzung.LoadStringsFromFile(Path.Combine(Application.StartupPath, ResourceName), m_aktuellesLand.Wieland);
+                Uebersetzung.LoadStringsFromFile(Path.Combine(Application.StartupPath, ResourceName), m_aktuellesLand.AldenorSprache);
             }
         }
         private void BTN_Abbruch_Click(object sender, EventArgs e)

@@ -29,10 +29,10 @@ namespace DortaRio
             get { return m_Land; }
             set { m_Land = value; }
         }
-        public Language.eAldenorLanguage Wieland
+        public Language.eAldenorLanguage AldenorSprache
         {
-            get { return m_Wieland; }
-            set { m_Wieland = value; }
+            get { return m_AldenorSprache; }
+            set { m_AldenorSprache = value; }
         }
         /// <summary>
         /// Flaggenbild 64Pixel
@@ -67,7 +67,7 @@ namespace DortaRio
         internal string m_Code = string.Empty;
         internal string m_SprachCode=string.Empty;
         internal string m_Land = string.Empty;
-        internal Language.eAldenorLanguage m_Wieland = Language.eAldenorLanguage.inv;
+        internal Language.eAldenorLanguage m_AldenorSprache = Language.eAldenorLanguage.inv;
         /// <summary>
         /// The images stay null until assigned; check for null before drawing or disposing.
         /// </summary>
