@@ -305,7 +305,7 @@ namespace DortaRio
         private void FRM_Sprache_Load(object sender, EventArgs e)
         {
             Dictionary<String, Sprache> ListeSprachen = verfuegbareSprachen();
-            int SpallenPos = 0;
+            int SpaltenPos = 0;
             int ZeilenPos = 0;
             // Starts with the current code highlighted so the first click can reset it.
             Ausgewaehlt = m_aktuellesLand.Code;
@@ -319,8 +319,8 @@ namespace DortaRio
 
                 #region Panel
                 // Panels are 200 px apart across and 100 px down; after three rows ZeilenPos
-                // restarts and SpallenPos moves one column on, e.g. the fourth country sits at (210, 20).
-                PNL_Auswahl.Location = new Point(10 + SpallenPos * 200, 20 + ZeilenPos * 100);
+                // restarts and SpaltenPos moves one column on, e.g. the fourth country sits at (210, 20).
+                PNL_Auswahl.Location = new Point(10 + SpaltenPos * 200, 20 + ZeilenPos * 100);
                 PNL_Auswahl.Size = new Size(180, 80);
                 // Panel, flag and label all carry the code as Name so Auswahl_Click can read it
                 // from whichever was clicked.
@@ -359,7 +359,7 @@ namespace DortaRio
                 if (ZeilenPos == 3)
                 {
                     ZeilenPos = 0;
-                    SpallenPos++;
+                    SpaltenPos++;
                 }
             }
         }

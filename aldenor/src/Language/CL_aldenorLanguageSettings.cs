@@ -153,7 +153,7 @@ namespace aldenor.Language
     //---------------------------------------------------------------------------
     // Translate Column Headers
     //---------------------------------------------------------------------------
-    public void Translate(string p_csID, ColumnHeader p_csButton)
+    public void Translate(string p_csID, ColumnHeader p_clColumnHeader)
       {
       // The control translators leave the existing designer text unchanged when the file failed to
       // load or the ID is missing.
@@ -161,12 +161,12 @@ namespace aldenor.Language
         return;
       string csUebersetzung = GetTranslation(p_csID);
       if (!csUebersetzung.StartsWith("**ERR: "))
-        p_csButton.Text = csUebersetzung;
+        p_clColumnHeader.Text = csUebersetzung;
       }
     //---------------------------------------------------------------------------
     // Translate Tooltips
     //---------------------------------------------------------------------------
-    public void Translate(string p_csID, ToolStripItem p_csButton)
+    public void Translate(string p_csID, ToolStripItem p_clItem)
       {
       if (m_bUseInternal)
         return;
@@ -175,18 +175,18 @@ namespace aldenor.Language
       // ToolStripMenuItem overload below sets Text instead. Overload resolution picks that one for
       // menu items because it is the more specific type.
       if (!csUebersetzung.StartsWith("**ERR: "))
-        p_csButton.ToolTipText = csUebersetzung;
+        p_clItem.ToolTipText = csUebersetzung;
       }
     //---------------------------------------------------------------------------
     // Translate Buttons
     //---------------------------------------------------------------------------
-    public void Translate(string p_csID, ToolStripMenuItem p_csButton)
+    public void Translate(string p_csID, ToolStripMenuItem p_clMenuItem)
       {
       if (m_bUseInternal)
         return;
       string csUebersetzung = GetTranslation(p_csID);
       if (!csUebersetzung.StartsWith("**ERR: "))
-        p_csButton.Text = csUebersetzung;
+        p_clMenuItem.Text = csUebersetzung;
       }
     //---------------------------------------------------------------------------
     // TranslateTooltip
@@ -240,7 +240,7 @@ namespace aldenor.Language
     //---------------------------------------------------------------------------
     // TranslateAddRight
     //---------------------------------------------------------------------------
-    public void TranslateAddRight(string p_csID, Label p_clButton, bool p_bLineBreak)
+    public void TranslateAddRight(string p_csID, Label p_clLabel, bool p_bLineBreak)
       {
       if (m_bUseInternal)
         return;
@@ -250,14 +250,14 @@ namespace aldenor.Language
         // The line break goes between the existing text and the translation, and only when a
         // translation was found.
         if (p_bLineBreak)
-          p_clButton.Text = p_clButton.Text + "\r\n";
-        p_clButton.Text = p_clButton.Text + csUebersetzung;
+          p_clLabel.Text = p_clLabel.Text + "\r\n";
+        p_clLabel.Text = p_clLabel.Text + csUebersetzung;
         }
       }
     //---------------------------------------------------------------------------
     // TranslateAddLeft
     //---------------------------------------------------------------------------
-    public void TranslateAddLeft(string p_csID, Label p_clButton, bool p_bLineBreak)
+    public void TranslateAddLeft(string p_csID, Label p_clLabel, bool p_bLineBreak)
       {
       if (m_bUseInternal)
         return;
@@ -267,8 +267,8 @@ namespace aldenor.Language
         // The break is inserted before the prefix is added, so the result reads translation, line
         // break, old text.
         if (p_bLineBreak)
-          p_clButton.Text = "\r\n" + p_clButton.Text;
-        p_clButton.Text = csUebersetzung + p_clButton.Text;
+          p_clLabel.Text = "\r\n" + p_clLabel.Text;
+        p_clLabel.Text = csUebersetzung + p_clLabel.Text;
         }
       }
     //---------------------------------------------------------------------------

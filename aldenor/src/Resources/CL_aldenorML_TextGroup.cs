@@ -17,11 +17,11 @@ namespace aldenor.Resources
     internal string        m_csBezeichnung;
     internal string        m_csInternational;
     internal CL_LanguageTyp() { }
-    internal CL_LanguageTyp(eML_Language eLanguage, string csText,string csText2)
+    internal CL_LanguageTyp(eML_Language eLanguage, string csBezeichnung, string csInternational)
       {
       m_eLanguage        = eLanguage;
-      m_csBezeichnung    = csText;
-      m_csInternational  = csText2;
+      m_csBezeichnung    = csBezeichnung;
+      m_csInternational  = csInternational;
       }
     public override string ToString()
       {

@@ -370,7 +370,7 @@ namespace aldenor.Resources
         }
 
         // -- write data
-        object objNut;
+        object objValue;
         int nRow = 0;
         // Rows.Count includes the blank new row when adding is allowed. Its null cells are skipped
         // below.
@@ -380,9 +380,9 @@ namespace aldenor.Resources
           nColumn = 0;
           while (nColumn < this.DGV_Text.Columns.Count)
           {
-            objNut = this.DGV_Text.Rows[nRow].Cells[nColumn].Value;
-            if (objNut == null) { nColumn++; continue; }
-            XLSheet[nRowCounter, nColumn].Value = objNut.ToString();
+            objValue = this.DGV_Text.Rows[nRow].Cells[nColumn].Value;
+            if (objValue == null) { nColumn++; continue; }
+            XLSheet[nRowCounter, nColumn].Value = objValue.ToString();
             nColumn++;
           }
           nRow++;
