@@ -17,7 +17,7 @@ namespace DortaRio
         public FRM_Sprache()
         {
             InitializeComponent();
-            m_ParameterVerzeichnis = @"C:\obmeno-pilot-data\";
+            m_ParameterVerzeichnis = Konstante.PilotVerzeichniss;
             // LesenCode replaces a code missing from LaenderListe by "de-DE" before einLand builds
             // the country from it.
             m_aktuellesLand = einLand(LesenCode(m_ParameterVerzeichnis));
@@ -29,8 +29,8 @@ namespace DortaRio
         private bool FensterBewegen = false;
         private Point MausPosition;
         private Dictionary<String, Panel> PanelListe = new Dictionary<string, Panel>();
-        private Color FarbeAktiv = Color.FromArgb(255, 204, 0);
-        private Color FarbeInaktiv = SystemColors.Control;
+        private Color FarbeAktiv = Konstante.FarbeListAktiv;
+        private Color FarbeInaktiv = Konstante.FarbeListInaktiv;
         /// <summary>
         /// Instanzierung für die Übersetzung
         /// </summary>
@@ -90,9 +90,9 @@ namespace DortaRio
                 // Only the subfolder below the fixed root is kept, e.g.
                 // "C:\obmeno-pilot-data\Anlage1" becomes "Anlage1"; LesenCode joins it back and
                 // stores the full path.
-                if (m_ParameterVerzeichnis.StartsWith($@"C:\obmeno-pilot-data\"))
+                if (m_ParameterVerzeichnis.StartsWith(Konstante.PilotVerzeichniss))
                 {
-                    m_ParameterVerzeichnis = m_ParameterVerzeichnis.Substring(@"C:\obmeno-pilot-data\".Length);
+                    m_ParameterVerzeichnis = m_ParameterVerzeichnis.Substring(Konstante.PilotVerzeichniss.Length);
                 }
                 Code = LesenCode(m_ParameterVerzeichnis);
             }
@@ -177,15 +177,15 @@ namespace DortaRio
             {
                 // Path.Combine returns the second path unchanged when it is rooted, so a full path
                 // also works here.
-                m_ParameterVerzeichnis = Path.Combine(@"C:\obmeno-pilot-data\", ParameterDatei);
+                m_ParameterVerzeichnis = Path.Combine(Konstante.PilotVerzeichniss, ParameterDatei);
                 // A missing file is first written with the code of m_aktuellesLand so the read
                 // below always finds one.
-                if (!File.Exists(Path.Combine(m_ParameterVerzeichnis, @"Land.xml")))
+                if (!File.Exists(Path.Combine(m_ParameterVerzeichnis, Konstante.XMLDatei)))
                 {
                     SchreibenCode();
                 }
 
-                LandXML landxml = Cl_XmlSerDeser<LandXML>.DeserializeXMLFile(Path.Combine(m_ParameterVerzeichnis, @"Land.xml"));
+                LandXML landxml = Cl_XmlSerDeser<LandXML>.DeserializeXMLFile(Path.Combine(m_ParameterVerzeichnis, Konstante.XMLDatei));
                 // An unknown stored code is replaced by "de-DE"; m_aktuellesLand must be set
                 // before SchreibenCode because that writes its Code.
                 if (!Landverfuegbar(landxml.Code))
@@ -200,12 +200,12 @@ namespace DortaRio
             }
             else
             {
-                m_ParameterVerzeichnis = @"C:\obmeno-pilot-data\";
-                if (!File.Exists(Path.Combine(m_ParameterVerzeichnis, @"Land.xml")))
+                m_ParameterVerzeichnis = Konstante.PilotVerzeichniss;
+                if (!File.Exists(Path.Combine(m_ParameterVerzeichnis, Konstante.XMLDatei)))
                 {
                     SchreibenCode();
                 }
-                LandXML landxml = Cl_XmlSerDeser<LandXML>.DeserializeXMLFile(Path.Combine(m_ParameterVerzeichnis, @"Land.xml"));
+                LandXML landxml = Cl_XmlSerDeser<LandXML>.DeserializeXMLFile(Path.Combine(m_ParameterVerzeichnis, Konstante.XMLDatei));
                 if (!Landverfuegbar(landxml.Code))
                 {
                     m_aktuellesLand = einLand("de-DE");
@@ -230,12 +230,12 @@ namespace DortaRio
             // folder unchanged.
             if (String.IsNullOrEmpty(m_ParameterVerzeichnis))
             {
-                m_ParameterVerzeichnis = @"C:\obmeno-pilot-data\";
+                m_ParameterVerzeichnis = Konstante.PilotVerzeichniss;
             }
 
             var mylandxml = new LandXML();
             mylandxml.Code = m_aktuellesLand.Code;
-            Cl_XmlSerDeser<LandXML>.SerializeXmlFile(Path.Combine(Path.Combine(m_ParameterVerzeichnis, ParameterDatei), @"Land.xml"), ref mylandxml);
+            Cl_XmlSerDeser<LandXML>.SerializeXmlFile(Path.Combine(Path.Combine(m_ParameterVerzeichnis, ParameterDatei), Konstante.XMLDatei), ref mylandxml);
             return true;
         }
 
