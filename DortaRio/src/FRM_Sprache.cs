@@ -142,25 +142,21 @@ namespace DortaRio
             info.Land = Code.Substring(3);
             // Flag images are looked up as the FlaggenListe entry plus "_64", "_48" or "_32"; a
             // missing image resource leaves that picture null.
-            Object resObj = global::DortaRio.Properties.Resources.ResourceManager.GetObject(Konstante.FlaggenListe[Code] + "_64");
-            info.Bild_64 = (Image)resObj;
-            resObj = global::DortaRio.Properties.Resources.ResourceManager.GetObject(Konstante.FlaggenListe[Code] + "_48");
-            info.Bild_48 = (Image)resObj;
-            resObj = global::DortaRio.Properties.Resources.ResourceManager.GetObject(Konstante.FlaggenListe[Code] + "_32");
-            info.Bild_32 = (Image)resObj;
+            info.Bild_64 = (Image)global::DortaRio.Properties.Resources.ResourceManager.GetObject(Konstante.FlaggenListe[Code] + "_64");
+            info.Bild_48 = (Image)global::DortaRio.Properties.Resources.ResourceManager.GetObject(Konstante.FlaggenListe[Code] + "_48");
+            info.Bild_32 = (Image)global::DortaRio.Properties.Resources.ResourceManager.GetObject(Konstante.FlaggenListe[Code] + "_32");
             info.AldenorSprache = (eAldenorLanguage)Enum.Parse(typeof(eAldenorLanguage), info.SprachCode, true);
             return info;
         }
         public Dictionary<String, Sprache> verfuegbareSprachen()
         {
             Dictionary<String, Sprache> ListeSprache = new Dictionary<string, Sprache>();
-            Sprache info = new Sprache();
             foreach (KeyValuePair<String, Boolean> kvp in Konstante.LaenderListe)
             {
                 // Only countries marked true in LaenderListe are offered.
                 if (kvp.Value)
                 {
-                    info = einLand(kvp.Key);
+                    Sprache info = einLand(kvp.Key);
                     ListeSprache.Add(info.Code, info);
                 }
             }
@@ -369,17 +365,17 @@ namespace DortaRio
             if (sender is Panel)
             {
                 Panel PNL_Sonst = (Panel)sender;
-                LandAngeklickt = PNL_Sonst.Name.ToString();
+                LandAngeklickt = PNL_Sonst.Name;
             }
             if (sender is Label)
             {
                 Label LBL_Sonst = (Label)sender;
-                LandAngeklickt = LBL_Sonst.Name.ToString();
+                LandAngeklickt = LBL_Sonst.Name;
             }
             if (sender is PictureBox)
             {
                 PictureBox PIC_Sonst = (PictureBox)sender;
-                LandAngeklickt = PIC_Sonst.Name.ToString();
+                LandAngeklickt = PIC_Sonst.Name;
             }
             // The old panel is reset before the new one is marked, so only one stays highlighted. A
             // stored code that the picker does not offer has no panel to reset.

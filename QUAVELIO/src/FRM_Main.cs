@@ -172,7 +172,7 @@ namespace QUAVELIO
             OsCommand.WaitForExit();
             OsCommand.Dispose();
 
-            StringReader Antwort = new StringReader(output.ToString());
+            StringReader Antwort = new StringReader(output);
             Zeile = null;
             string ReceiverName ="";
             while((Zeile = Antwort.ReadLine()) != null)
@@ -236,7 +236,7 @@ namespace QUAVELIO
             OsCommand.WaitForExit();
             OsCommand.Dispose();
 
-            StringReader Antwort = new StringReader(output.ToString());
+            StringReader Antwort = new StringReader(output);
             Zeile = null;
 
             while ((Zeile = Antwort.ReadLine()) != null)
@@ -555,7 +555,7 @@ namespace QUAVELIO
         private void PIC_Flagge_Click(object sender, EventArgs e)
         {
             PictureBox PIC = (PictureBox)sender;
-            Uebersetzung.Code = PIC.Name.ToString();
+            Uebersetzung.Code = PIC.Name;
             PNL_Sprache.Visible = false;
 
             SpracheUmschalten();

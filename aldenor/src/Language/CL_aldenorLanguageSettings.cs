@@ -120,8 +120,7 @@ namespace aldenor.Language
       p_csUebersetzung = p_csDefault;
       if (m_bUseInternal)
         return;
-      string csU = "";
-      csU = GetTranslation(p_csID);
+      string csU = GetTranslation(p_csID);
       // This tests for the marker prefix rather than null, so a real translation that itself
       // begins with "**ERR: " is treated as missing and the default is kept.
       if (!csU.StartsWith("**ERR: "))
@@ -132,8 +131,7 @@ namespace aldenor.Language
     //---------------------------------------------------------------------------
     public string Translate(string p_csID)
       {
-      string csUebersetzung = GetTranslation(p_csID);
-      return csUebersetzung;
+      return GetTranslation(p_csID);
       }
     //---------------------------------------------------------------------------
     // Translate
@@ -232,8 +230,7 @@ namespace aldenor.Language
       p_csUebersetzung = p_csDefault;
       if (m_bUseInternal)
         return;
-      string csU = "";
-      csU = GetTranslation(p_csID);
+      string csU = GetTranslation(p_csID);
       if (!csU.StartsWith("**ERR: "))
         p_csUebersetzung = p_csUebersetzung + csU;
       }

@@ -124,10 +124,9 @@ namespace aldenor.Resources
             set 
             {
                 
-                CL_aldenorMLResources_XML clI = value;
                 // Container aufbauen etc.
                 m_clResContainer.Clear();
-                foreach(CL_aldenorML_TextGroup_XML cl in clI.m_clItems)
+                foreach(CL_aldenorML_TextGroup_XML cl in value.m_clItems)
                     this.m_clResContainer.Add(cl.m_csName, new CL_aldenorML_TextGroup(cl)); 
             }
         }
@@ -198,8 +197,7 @@ namespace aldenor.Resources
             if(csName == null || !(m_clResContainer.ContainsKey(csName)))
                 return null;
                 
-            CL_aldenorML_TextGroup clI = (CL_aldenorML_TextGroup)m_clResContainer[csName];
-            return clI; 
+            return m_clResContainer[csName];
         }
         
         /// <summary>

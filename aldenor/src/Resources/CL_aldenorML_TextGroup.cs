@@ -336,14 +336,13 @@ namespace aldenor.Resources
         return clGroup; }
       set 
         {
-        CL_aldenorML_TextGroup_XML clGroup = value;
         // The setter clears the existing items, so assigning a group replaces this group's texts;
         // duplicate languages in the incoming list throw.
         m_clItems.Clear();
-        m_nID     = clGroup.m_nID;
-        m_csName  = clGroup.m_csName;
+        m_nID     = value.m_nID;
+        m_csName  = value.m_csName;
         
-        foreach (CL_aldenorML_TextItem clML_Item in clGroup.m_clItems)
+        foreach (CL_aldenorML_TextItem clML_Item in value.m_clItems)
           Items.Add(clML_Item.m_eLanguage, clML_Item);
         }
       }

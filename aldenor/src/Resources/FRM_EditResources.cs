@@ -121,14 +121,12 @@ namespace aldenor.Resources
       CL_aldenorLanguages.Add_DGV_Columns_Language(this.DGV_Text);
       this.DGV_Text.Rows.Add(m_clTextContainer.TextResources.Count);
       int            nRow = -1;
-      CL_aldenorML_TextGroup clTextGroup;
       string         csText;
       int            nItem;
       eML_Language   eLanguage;
       foreach (CL_aldenorML_TextGroup clText in m_clTextContainer.TextResources.Values)
       {
-        clTextGroup = clText;
-        csText = clTextGroup.Name;
+        csText = clText.Name;
         nRow++;
         this.DGV_Text.Rows[nRow].Cells[0].Value = csText;
         // The Tag keeps the row bound to its text group after the sort below reorders the rows.
@@ -154,14 +152,12 @@ namespace aldenor.Resources
       this.DGV_Text.Rows.Clear();
       this.DGV_Text.Rows.Add(m_clTextContainer.TextResources.Count);
       int            nRow = -1;
-      CL_aldenorML_TextGroup clTextGroup;
       string         csText;
       int            nItem;
       eML_Language eLanguage;
       foreach (CL_aldenorML_TextGroup clText in m_clTextContainer.TextResources.Values)
       {
-        clTextGroup = clText;
-        csText = clTextGroup.Name;
+        csText = clText.Name;
         nRow++;
         this.DGV_Text.Rows[nRow].Cells[0].Value = csText;
         this.DGV_Text.Rows[nRow].Cells[0].Tag = clText;
@@ -447,7 +443,7 @@ namespace aldenor.Resources
         // import.
         while (XLSheet[nRow, nColumn].Value != null)
         {
-          csID = (string)XLSheet[nRow, nColumn].Value;;
+          csID = (string)XLSheet[nRow, nColumn].Value;
 
           int nL = 0;
           while (nL < eLanguage.Count)
