@@ -29,8 +29,6 @@ namespace DortaRio
         private bool FensterBewegen = false;
         private Point MausPosition;
         private Dictionary<String, Panel> PanelListe = new Dictionary<string, Panel>();
-        private Color FarbeAktiv = Konstante.FarbeListAktiv;
-        private Color FarbeInaktiv = Konstante.FarbeListInaktiv;
         /// <summary>
         /// Instanzierung für die Übersetzung
         /// </summary>
@@ -323,7 +321,7 @@ namespace DortaRio
                 PNL_Auswahl.Name = kvp.Value.Code;
                 if (Ausgewaehlt.Equals(kvp.Value.Code))
                 {
-                    PNL_Auswahl.BackColor = FarbeAktiv;
+                    PNL_Auswahl.BackColor = Konstante.FarbeListAktiv;
                 }
                 PNL_Auswahl.Click += Auswahl_Click;
                 #endregion
@@ -381,9 +379,9 @@ namespace DortaRio
             // stored code that the picker does not offer has no panel to reset.
             if (!String.IsNullOrEmpty(Ausgewaehlt) && PanelListe.ContainsKey(Ausgewaehlt))
             {
-                PanelListe[Ausgewaehlt].BackColor = FarbeInaktiv;
+                PanelListe[Ausgewaehlt].BackColor = Konstante.FarbeListInaktiv;
             }
-            PanelListe[LandAngeklickt].BackColor = FarbeAktiv;
+            PanelListe[LandAngeklickt].BackColor = Konstante.FarbeListAktiv;
             Ausgewaehlt = LandAngeklickt;
         }
 
